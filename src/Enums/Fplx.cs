@@ -1,0 +1,69 @@
+/*
+ * String constants for invoice-type codes and a lookup that turns such a code into a display name.
+ * Several switch cases reuse the constants, so for those codes the two stay aligned.
+ */
+namespace peldavik.windows.dzfp.Contract.Enums
+{
+    public class Fplx
+    {
+        public const string EinvoiceCommon = "1";
+        /// <summary>
+        /// 纸质增值税普通发票
+        /// </summary>
+        public const string PaperComon = "3";
+        /// <summary>
+        /// 纸质增值税专用发票
+        /// </summary>
+        public const string PaperSpecial = "4";
+        /// <summary>
+        /// 纸质机动车销售统一发票
+        /// </summary>
+        public const string PaperMotor = "5";
+        /// <summary>
+        /// 成品油卷式发票
+        /// </summary>
+        public const string Paper_CPY_JSFP = "9";
+        /// <summary>
+        /// 成品油电子普票
+        /// </summary>
+        public const string Paper_CPY_DZPT = "8";
+        /// <summary>
+        /// 增值税普通发票(成品油系统开纸nc)
+        /// </summary>
+        public const string Paper_CPY_PT= "10";
+        /// <summary>
+        /// 增值税专用发票(成品油)
+        /// </summary>
+        public const string Parper_CPY_ZY = "11";
+
+        /// <summary>
+        /// 增值税普通发票(卷式)
+        /// </summary>
+        public const string Parper_ZZPT_JP = "12";
+
+        /// <summary>
+        /// Matches the exact string, so a null input or a padded code such as "03" falls through to
+        /// "未知". Codes "2" and "401" have names here but no constant above. Cases "1", "3" to "5",
+        /// "8" and "9" are written as literals, so changing a constant's value changes only the
+        /// cases that name it.
+        /// </summary>
+        public static string GetNameOfFplx(string fplx)
+        {
+            switch (fplx)
+            {
+                case "1": return "增值税电子普通发票";
+                case "2": return "增值税电子专用发票";
+                case "3": return "增值税普通发票";
+                case "4": return "增值税专用发票";
+                case "5": return "机动车销售统一发票";
+                case "8": return "增值税电子普通发票(成品油)";
+                case "9": return "增值税卷式发票(成品油)";
+                case Paper_CPY_PT: return "增值税普通发票(成品油)";
+                case Parper_CPY_ZY: return "增值税专用发票(成品油)";
+                case Parper_ZZPT_JP: return "增值税普通发票(卷式)";
+                case "401": return "红字信息表";
+            }
+            return "未知";
+        }
+    }
+}
