@@ -1,0 +1,9 @@
+/*
+ * Data handed to IReceiveMsg.DataRepairWhenSuccess for repairing records after a successful attempt.
+ */
+namespace peldavik.windows.dzfp.HXDBReader
+{
+    public class DataRepairData
+    {
+    }
+}
