@@ -1,6 +1,6 @@
 /*
  * String constants for invoice-type codes and a lookup that turns such a code into a display name.
- * Several switch cases reuse the constants, so for those codes the two stay aligned.
+ * The lookup names its cases by the constants where one exists, so the two stay aligned.
  */
 namespace peldavik.windows.dzfp.Contract.Enums
 {
@@ -43,21 +43,19 @@ namespace peldavik.windows.dzfp.Contract.Enums
 
         /// <summary>
         /// Matches the exact string, so a null input or a padded code such as "03" falls through to
-        /// "未知". Codes "2" and "401" have names here but no constant above. Cases "1", "3" to "5",
-        /// "8" and "9" are written as literals, so changing a constant's value changes only the
-        /// cases that name it.
+        /// "未知". Codes "2" and "401" have names here but no constant above.
         /// </summary>
         public static string GetNameOfFplx(string fplx)
         {
             switch (fplx)
             {
-                case "1": return "增值税电子普通发票";
+                case EinvoiceCommon: return "增值税电子普通发票";
                 case "2": return "增值税电子专用发票";
-                case "3": return "增值税普通发票";
-                case "4": return "增值税专用发票";
-                case "5": return "机动车销售统一发票";
-                case "8": return "增值税电子普通发票(成品油)";
-                case "9": return "增值税卷式发票(成品油)";
+                case PaperComon: return "增值税普通发票";
+                case PaperSpecial: return "增值税专用发票";
+                case PaperMotor: return "机动车销售统一发票";
+                case Paper_CPY_DZPT: return "增值税电子普通发票(成品油)";
+                case Paper_CPY_JSFP: return "增值税卷式发票(成品油)";
                 case Paper_CPY_PT: return "增值税普通发票(成品油)";
                 case Parper_CPY_ZY: return "增值税专用发票(成品油)";
                 case Parper_ZZPT_JP: return "增值税普通发票(卷式)";
