@@ -48,11 +48,11 @@ namespace peldavik.windows.dzfp.Contract.Event
         /// </summary>
         public LogonEvent()
         {
-            PreLogonEvent += perLogon;
+            PreLogonEvent += preLogon;
             OnLogonEvent += onLogon;
         }
 
-        private bool perLogon()
+        private bool preLogon()
         {
             return true;
         }

@@ -10,7 +10,7 @@ namespace peldavik.windows.dzfp.Contract.Models
     public class UserInfo : System.ComponentModel.INotifyPropertyChanged
     {
         private string _password;
-        private bool _rememberRememberPassword;
+        private bool _rememberPassword;
         private bool _rememberusercode;
         private string _usercode;
 
@@ -40,9 +40,9 @@ namespace peldavik.windows.dzfp.Contract.Models
         /// the other or clears Password when remembering is off.
         /// </summary>
         public bool RememberPassword {
-            get { return _rememberRememberPassword; }
+            get { return _rememberPassword; }
             set {
-                _rememberRememberPassword = value;
+                _rememberPassword = value;
                 OnPropertyChanged("RememberPassword");
             }
         }
