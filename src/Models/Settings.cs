@@ -109,13 +109,12 @@ namespace peldavik.windows.dzfp.Contract.Models
         {
             // The object initializer goes through the setters, so PropertyChanged fires three
             // times, though no handler can be attached yet. The three startup flags stay false.
-            var settings = new Settings()
+            return new Settings()
             {
                 IpAddress = "invoice-cloud.example",
                 Port = "443",
                 UpdateUrl = "http://updates.example:9082/Releases/cpy/"
             };
-            return settings;
         }
     }
 }
